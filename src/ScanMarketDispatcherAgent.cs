@@ -110,7 +110,7 @@ namespace Fenlalio.Communication.Library.ScanMarketDispatcherAgent
                 using (ScanMarketService.AuctionWebServiceSoapClient serviceClient = new AuctionWebServiceSoapClient())
                 {
                     // The returned identifier is stored as the item's external id even when it is
-                    // null or empty; success is reported either way.
+                    // null or empty; an empty one means the service refused the login, reported as an error.
                     string scanmarketSessionId = serviceClient.Login(strSessionId, userName, userPassword, ttype);
                     bool isSucceded = !string.IsNullOrEmpty(scanmarketSessionId);
                     // The internal id combines the caller's session id with the operation name,
@@ -118,7 +118,14 @@ namespace Fenlalio.Communication.Library.ScanMarketDispatcherAgent
                     item.InternalId = strSessionId + " LOGIN";
                     item.ExternalId = scanmarketSessionId;
                     item.Persist();
-                    AddSuccessToDeliveryReportList(reports, targetRecipient);
+                    if (isSucceded)
+                    {
+                        AddSuccessToDeliveryReportList(reports, targetRecipient);
+                    }
+                    else
+                    {
+                        AddErrorsToDeliveryReportList(reports, targetRecipient, "ScanMarket login failed.");
+                    }
                 }
             }
             catch (Exception ex)

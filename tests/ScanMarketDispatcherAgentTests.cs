@@ -81,6 +81,17 @@ namespace Fenlalio.Communication.Library.ScanMarketDispatcherAgent.Tests
         }
 
         [Fact]
+        public void RefusedLoginGivesOneErrorReport()
+        {
+            using (AuctionWebService.Open(ServiceUrl))
+            {
+                DeliveryReport report = SendSingle(ScanMarketOperationEnum.Login, Content("<userName>buyer</userName><userPassword></userPassword><ttype>1</ttype>"), out OutboxItem item, out string output);
+                Assert.False(report.IsSucceeded);
+                Assert.Equal("ScanMarket login failed.", report.ErrorMessage);
+            }
+        }
+
+        [Fact]
         public void IsLoggedOnLogsTheSessionState()
         {
             using (AuctionWebService.Open(ServiceUrl))
