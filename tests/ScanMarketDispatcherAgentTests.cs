@@ -12,6 +12,10 @@ namespace Fenlalio.Communication.Library.ScanMarketDispatcherAgent.Tests
 {
     public class ScanMarketDispatcherAgentTests
     {
+        // The loopback URL of the client endpoint in App.config.
+        private const string ServiceUrl = "http://localhost:8735/AuctionWebService.asmx";
+        private const string Credentials = "<userName>buyer</userName><userPassword>secret</userPassword><ttype>1</ttype>";
+
         private static CommunicationAddress Recipient(string operation)
         {
             return new CommunicationAddress { Fields = { new CommunicationAddressField { Name = AddressFieldNameEnum.ScanMarketOperation, Value = operation } } };
@@ -24,10 +28,6 @@ namespace Fenlalio.Communication.Library.ScanMarketDispatcherAgent.Tests
             Assert.Equal(PETEventTypeEnum.ScanMarket, item.EventType);
             return reports[0];
         }
-
-        // The loopback URL of the client endpoint in App.config.
-        private const string ServiceUrl = "http://localhost:8735/AuctionWebService.asmx";
-        private const string Credentials = "<userName>buyer</userName><userPassword>secret</userPassword><ttype>1</ttype>";
 
         private static string Content(string children)
         {
