@@ -47,9 +47,14 @@ namespace Fenlalio.Communication.Library.ScanMarketDispatcherAgent
                 return reports;
             }
 
-            // int.Parse throws on a missing or non-numeric value; nothing here catches it, so the
-            // exception escapes SendItem instead of becoming an error report.
-            int ScanMarketOperation = int.Parse(operation.Value);
+            // A missing or non-numeric value is reported as not valid.
+            int ScanMarketOperation;
+            if (!int.TryParse(operation.Value, out ScanMarketOperation))
+            {
+                string errorMessage = "ScanMarket operation '" + operation.Value + "' is not valid.";
+                AddErrorsToDeliveryReportList(reports, targetRecipient, errorMessage);
+                return reports;
+            }
             // The cast never fails: a number outside the enum still casts and falls through to the
             // default case, which reports it as not valid.
             switch ((ScanMarketOperationEnum)ScanMarketOperation)
@@ -97,16 +102,14 @@ namespace Fenlalio.Communication.Library.ScanMarketDispatcherAgent
         private void Login(List<DeliveryReport> reports, CommunicationAddress targetRecipient, string xmlData, OutboxItem item)
         {
             XmlDocument doc = new XmlDocument();
-            // XML parsing and element lookup sit outside the try, so malformed content or a
-            // missing SMdataFields child throws out of SendItem rather than adding an error
-            // report.
-            doc.LoadXml(xmlData);
-            string strSessionId = doc["SMdataFields"]["strSessionId"].InnerXml;
-            string userName = doc["SMdataFields"]["userName"].InnerXml;
-            string userPassword = doc["SMdataFields"]["userPassword"].InnerXml;
-            string ttype = doc["SMdataFields"]["ttype"].InnerXml;
             try
             {
+                // Malformed content or a missing SMdataFields child adds an error report.
+                doc.LoadXml(xmlData);
+                string strSessionId = doc["SMdataFields"]["strSessionId"].InnerXml;
+                string userName = doc["SMdataFields"]["userName"].InnerXml;
+                string userPassword = doc["SMdataFields"]["userPassword"].InnerXml;
+                string ttype = doc["SMdataFields"]["ttype"].InnerXml;
                 using (ScanMarketService.AuctionWebServiceSoapClient serviceClient = new AuctionWebServiceSoapClient())
                 {
                     // The returned identifier is stored as the item's external id even when it is
@@ -138,11 +141,11 @@ namespace Fenlalio.Communication.Library.ScanMarketDispatcherAgent
         private void LogOut(List<DeliveryReport> reports, CommunicationAddress targetRecipient, string xmlData, OutboxItem item)
         {
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml(xmlData);
-            string strSessionId = doc["SMdataFields"]["strSessionId"].InnerXml;
-            string scanmarketSessionId = doc["SMdataFields"]["scanmarketSessionId"].InnerXml;
             try
             {
+                doc.LoadXml(xmlData);
+                string strSessionId = doc["SMdataFields"]["strSessionId"].InnerXml;
+                string scanmarketSessionId = doc["SMdataFields"]["scanmarketSessionId"].InnerXml;
                 using (ScanMarketService.AuctionWebServiceSoapClient serviceClient = new AuctionWebServiceSoapClient())
                 {
                     SessionAuthenticationHeader sessionHeader = new SessionAuthenticationHeader();
@@ -199,11 +202,11 @@ namespace Fenlalio.Communication.Library.ScanMarketDispatcherAgent
         private void IsLoggedOn(List<DeliveryReport> reports, CommunicationAddress targetRecipient, string xmlData, OutboxItem item)
         {
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml(xmlData);
-            string strSessionId = doc["SMdataFields"]["strSessionId"].InnerXml;
-            string scanmarketSessionId = doc["SMdataFields"]["scanmarketSessionId"].InnerXml;
             try
             {
+                doc.LoadXml(xmlData);
+                string strSessionId = doc["SMdataFields"]["strSessionId"].InnerXml;
+                string scanmarketSessionId = doc["SMdataFields"]["scanmarketSessionId"].InnerXml;
                 using (ScanMarketService.AuctionWebServiceSoapClient serviceClient = new AuctionWebServiceSoapClient())
                 {
                     SessionAuthenticationHeader sessionHeader = new SessionAuthenticationHeader();
