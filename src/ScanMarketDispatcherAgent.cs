@@ -85,8 +85,7 @@ namespace Fenlalio.Communication.Library.ScanMarketDispatcherAgent
                     // Application.ExecutablePath is the path of the hosting executable, not of
                     // this plug-in; the cached result is two directory levels above the folder
                     // holding that executable.
-                    string codeBaseEntryDll = Application.ExecutablePath;
-                    FileInfo fi = new FileInfo(codeBaseEntryDll);
+                    FileInfo fi = new FileInfo(Application.ExecutablePath);
                     // Throws NullReferenceException when the executable sits fewer than two levels
                     // below a root, because Parent is then null.
                     _executableDir = fi.Directory.Parent.Parent.FullName;
